@@ -37,7 +37,7 @@ namespace FeedHanderPluginInterface
 		public override int GetHashCode()
 		{
 			// ^ bitwise exlusive or
-			return Link.GetHashCode() ^ Description.GetHashCode() ^ Title.GetHashCode() ^ Date.GetHashCode();
+			return (Link?.GetHashCode() ?? 0) ^ (Description?.GetHashCode() ?? 0) ^ (Title?.GetHashCode() ?? 0) ^ Date.GetHashCode();
 		}
 
 		public object Clone()

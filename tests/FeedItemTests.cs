@@ -20,6 +20,7 @@ public class FeedItemTests
 		Assert.NotSame(a.Link, b.Link);
 		Assert.True(a.Equals(b));
 		Assert.Single(new HashSet<FeedItem> { a, b });
+		Assert.Single(new HashSet<FeedItem> { new FeedItem(), new FeedItem() });
 		Assert.False(a.Equals(Make("x")));
 		Assert.False(a.Equals(null));
 		Assert.False(a.Equals("t"));
